@@ -102,6 +102,7 @@ namespace LiaoTianFu
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Interval = 30000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
@@ -183,16 +184,19 @@ namespace LiaoTianFu
             // 
             // timer3
             // 
+            this.timer3.Enabled = true;
             this.timer3.Interval = 60000;
             this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 
             // timer4
             // 
+            this.timer4.Enabled = true;
             this.timer4.Interval = 1000;
             this.timer4.Tick += new System.EventHandler(this.timer4_Tick);
             // 
             // timer2
             // 
+            this.timer2.Enabled = true;
             this.timer2.Interval = 60000;
             this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 
