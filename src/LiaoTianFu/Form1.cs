@@ -472,6 +472,37 @@ namespace LiaoTianFu
         {
             try
             {
+                //NLayer 解码 MP3，转成 16 位 PCM 的 wav 交给 SoundPlayer 播放
+                NLayer.MpegFile mp3 = new NLayer.MpegFile(mp3Path);
+                MemoryStream pcm = new MemoryStream();
+                BinaryWriter pcmWriter = new BinaryWriter(pcm);
+                float[] buffer = new float[4096];
+                int count;
+                while ((count = mp3.ReadSamples(buffer, 0, buffer.Length)) > 0)
+                {
+                    for (int i = 0; i < count; i++)
+                    {
+                        pcmWriter.Write((short)(Math.Max(-1f, Math.Min(1f, buffer[i])) * short.MaxValue));
+                    }
+                }
+                mp3.Dispose();
+                MemoryStream wav = new MemoryStream();
+                BinaryWriter wavWriter = new BinaryWriter(wav);
+                wavWriter.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+                wavWriter.Write(36 + (int)pcm.Length);
+                wavWriter.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+                wavWriter.Write(16);
+                wavWriter.Write((short)1);
+                wavWriter.Write((short)mp3.Channels);
+                wavWriter.Write(mp3.SampleRate);
+                wavWriter.Write(mp3.SampleRate * mp3.Channels * 2);
+                wavWriter.Write((short)(mp3.Channels * 2));
+                wavWriter.Write((short)16);
+                wavWriter.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+                wavWriter.Write((int)pcm.Length);
+                pcm.WriteTo(wav);
+                wav.Position = 0;
+                new System.Media.SoundPlayer(wav).Play();
             }
             catch (Exception)
             {
@@ -577,6 +608,14 @@ namespace LiaoTianFu
         {
             try
             {
+                if (rb_MoRenTiShi.Checked)
+                {
+                    boFangMp3(Directory.GetCurrentDirectory() + "\\DxTiShi.mp3");
+                }
+                else if (rb_ZiDingYi.Checked)
+                {
+                    boFangMp3(txt_mp3path.Text.Trim());
+                }
             }
             catch (Exception)
             {
@@ -651,7 +690,7 @@ namespace LiaoTianFu
             {
                 if (dic_jubing.Keys.Count > 0)
                 {
-                    foreach (var item in dic_jubing.Keys)
+                    foreach (var item in dic_jubing.Keys.ToList())
                     {
                         if (IsWindow(dic_jubing[item]) != 1)
                         {
