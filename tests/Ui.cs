@@ -22,20 +22,32 @@ namespace TianMaoTaoBao_WholePage.Tests
     /// </summary>
     static class Ui
     {
-        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+        public static readonly string Dir = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
         /// <summary>弹出过的 MessageBox 的文字（已自动关掉）</summary>
         public static readonly List<string> MessageBoxes = new List<string>();
-        static System.Threading.Timer watcher;
+        /// <summary>不为空时，存盘对话框填入这个文件名并点保存</summary>
+        public static volatile string SaveAs;
 
         static Ui()
         {
             Directory.SetCurrentDirectory(Dir);
-            watcher = new System.Threading.Timer(state => CloseMessageBoxes(), null, 100, 100);
         }
 
         /// <summary>在用到 Program、Helper 之前调用：它们的静态路径取自当时的运行目录</summary>
         public static void Init()
         {
+        }
+
+        /// <summary>点下会弹出模态框的按钮：定时器在模态循环里关掉 MessageBox、填好存盘对话框</summary>
+        public static void Modal(Action click)
+        {
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += (sender, e) => CloseMessageBoxes();
+                timer.Start();
+                click();
+            }
         }
 
         static void CloseMessageBoxes()
@@ -53,6 +65,18 @@ namespace TianMaoTaoBao_WholePage.Tests
                         }
                         form.BeginInvoke(new Action(form.Close));
                     }
+                    FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                    string path = SaveAs;
+                    if (owner != null && path != null && form.Visible && owner.GetValue(form) is SaveFileDialog)
+                    {
+                        SaveAs = null;
+                        SaveFileDialog dialog = (SaveFileDialog)owner.GetValue(form);
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        }));
+                    }
                 }
             }
             catch (Exception)
@@ -68,7 +92,7 @@ namespace TianMaoTaoBao_WholePage.Tests
             }
         }
 
-        /// <summary>处理窗口消息，直到 done 成立或超时</summary>
+        /// <summary>处理窗口消息（并关掉别的线程弹出的 MessageBox），直到 done 成立或超时</summary>
         public static bool Pump(Func<bool> done, int seconds = 15)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
@@ -79,6 +103,7 @@ namespace TianMaoTaoBao_WholePage.Tests
                     return false;
                 }
                 Application.DoEvents();
+                CloseMessageBoxes();
                 Thread.Sleep(10);
             }
             return true;
@@ -91,7 +116,12 @@ namespace TianMaoTaoBao_WholePage.Tests
 
         public static T Get<T>(object target, string field)
         {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+            Type type = target.GetType();
+            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
         /// <summary>按 schema.sql 新建数据库</summary>

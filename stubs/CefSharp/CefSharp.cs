@@ -294,7 +294,7 @@ namespace CefSharp.WinForms
             {
                 //加载失败也结束于 FrameLoadEnd，源码为空
             }
-            if (load != loadCount)
+            if (load != loadCount || IsDisposed)
             {
                 return;
             }
