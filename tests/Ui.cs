@@ -28,9 +28,14 @@ namespace TianMaoTaoBao_WholePage.Tests
         /// <summary>不为空时，存盘对话框填入这个文件名并点保存</summary>
         public static volatile string SaveAs;
 
+        /// <summary>ALSA 把播放的声音写进这个文件</summary>
+        public static readonly string SoundFile = Dir + "/sound.raw";
+
         static Ui()
         {
             Directory.SetCurrentDirectory(Dir);
+            File.WriteAllText(Dir + "/alsa.conf", "pcm.!default { type file; slave.pcm { type null }; file \"" + SoundFile + "\"; format \"raw\" }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Dir + "/alsa.conf");
         }
 
         /// <summary>在用到 Program、Helper 之前调用：它们的静态路径取自当时的运行目录</summary>
@@ -185,12 +190,13 @@ namespace TianMaoTaoBao_WholePage.Tests
             thread.Start();
         }
 
-        /// <summary>按路径给出页面</summary>
+        /// <summary>按路径给出页面，并设一个 Cookie</summary>
         public PageServer(Dictionary<string, string> pages)
             : this(context =>
             {
                 string html;
                 pages.TryGetValue(context.Request.Url.AbsolutePath, out html);
+                context.Response.AppendHeader("Set-Cookie", "_tb_token_=t" + pages.Count + "; path=/");
                 Write(context.Response, html ?? "", "utf-8");
             })
         {

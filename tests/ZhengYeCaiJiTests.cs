@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CefSharp;
 using Pdd;
 using Xunit;
 
 namespace TianMaoTaoBao_WholePage.Tests
 {
     /// <summary>
-    /// 整页采集 Fm_UrlCaiji：W1–W7
+    /// 整页采集 Fm_UrlCaiji：W1–W7，弹出的页面在本浏览器打开
     /// </summary>
     public class ZhengYeCaiJiTests : IDisposable
     {
@@ -105,6 +106,17 @@ namespace TianMaoTaoBao_WholePage.Tests
             Assert.Equal(new[] { "https://item.taobao.com/item.htm?id=" + first.Split('|')[0], "https://item.taobao.com/item.htm?id=" + second.Split('|')[0] }, Column(3));
             Assert.Equal("正在抓取第1页，请等待...", Control<Label>("lbl_jindu").Text);
             Assert.True(Ui.Pump(() => !Control<Label>("lbl_jindu").Visible, 10));
+        }
+
+        [Fact]
+        public void APopupOpensInTheSameBrowser()
+        {
+            IWebBrowser newBrowser;
+            bool noJavascriptAccess = false;
+            Assert.True(form.webBrowser1.LifeSpanHandler.OnBeforePopup(form.webBrowser1, form.webBrowser1, form.webBrowser1.MainFrame, server.Root + "b", "_blank", WindowOpenDisposition.NewForegroundTab, true, null, null, null, ref noJavascriptAccess, out newBrowser));
+            Assert.Null(newBrowser);
+            Assert.True(Ui.Pump(() => loaded == server.Root + "b"));
+            Assert.Equal(server.Root + "b", Control<TextBox>("txt_wangzhi").Text);
         }
 
         [Fact]

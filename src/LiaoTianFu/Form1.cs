@@ -389,7 +389,7 @@ namespace LiaoTianFu
                             }
 
                         }
-                        else
+                        else if (dt_EducationInfo_List.Rows[i]["code"].ToString() == "1")
                         {
                             lv.BackColor = Color.White;
                         }
