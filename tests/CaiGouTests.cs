@@ -38,7 +38,7 @@ namespace TianMaoTaoBao_WholePage.Tests
             {
                 bitmap.Save(thumb, System.Drawing.Imaging.ImageFormat.Png);
             }
-            SQLiteHelper.CUDData("insert into Order_Info (OrderNo, Thumb_url, Spec1, Number, Price, ReceiverPeople, ReceiverPhone, ReceiverAddress, PddRemake) values ('A1', '" + new Uri(thumb).AbsoluteUri + "', '红色', '2', '19.90', '张三', '13800000000', '北京市', '尽快发货')", orderDb);
+            SQLiteHelper.CUDData("insert into Order_Info (OrderNo, Thumb_url, Spec1, Number, Price, ReceiverPeople, ReceiverPhone, ReceiverAddress, PddRemake) values ('A1', '" + new Uri(thumb).AbsoluteUri + "', '红色,XL', '2', '19.90', '张三', '13800000000', '北京市', '尽快发货')", orderDb);
             Program.OrderNo = "A1";
             Program.ShopName = "店1";
             Program.caigouUrl = server.Root + "item.taobao.com/item.htm?id=1";
@@ -86,7 +86,7 @@ namespace TianMaoTaoBao_WholePage.Tests
         public void TheOrderIsShownAndThePurchasePageOpensWithTheTaobaoCache()
         {
             Open(false);
-            Assert.Equal("红色", Label("lb_spec"));
+            Assert.Equal("红色,XL", Label("lb_spec"));
             Assert.Equal("2", Label("lb_num"));
             Assert.Equal("19.90", Label("lb_price"));
             Assert.Equal("张三", Label("lb_shouhuoren"));
@@ -102,6 +102,7 @@ namespace TianMaoTaoBao_WholePage.Tests
         [Fact]
         public void TheItemPageGivesTheNickTheShopAndAnUnmatchedSpecMessage()
         {
+            SQLiteHelper.CUDData("update Order_Info set Spec1 = '红色'", orderDb);
             Open(false);
             Assert.True(Ui.Pump(() => Ui.MessageBoxShown("规格未匹配到，请手动选择！")));
             Assert.Equal("123", Ui.Get<string>(form, "shopid"));

@@ -26,7 +26,7 @@ namespace TianMaoTaoBao_WholePage.Tests
         /// <summary>弹出过的 MessageBox 的文字（已自动关掉）</summary>
         public static readonly List<string> MessageBoxes = new List<string>();
         /// <summary>不为空时，存盘对话框填入这个文件名并点保存</summary>
-        public static volatile string SaveAs;
+        public static string SaveAs;
 
         /// <summary>ALSA 把播放的声音写进这个文件</summary>
         public static readonly string SoundFile = Dir + "/sound.raw";
@@ -64,10 +64,7 @@ namespace TianMaoTaoBao_WholePage.Tests
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (text != null && form.IsHandleCreated && !form.Disposing && !form.IsDisposed && form.Visible)
                     {
-                        lock (MessageBoxes)
-                        {
-                            MessageBoxes.Add((string)text.GetValue(form));
-                        }
+                        MessageBoxes.Add((string)text.GetValue(form));
                         form.BeginInvoke(new Action(form.Close));
                     }
                     FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -91,10 +88,7 @@ namespace TianMaoTaoBao_WholePage.Tests
 
         public static bool MessageBoxShown(string text)
         {
-            lock (MessageBoxes)
-            {
-                return MessageBoxes.Contains(text);
-            }
+            return MessageBoxes.Contains(text);
         }
 
         /// <summary>处理窗口消息（并关掉别的线程弹出的 MessageBox），直到 done 成立或超时</summary>
