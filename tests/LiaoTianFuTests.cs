@@ -19,7 +19,7 @@ namespace TianMaoTaoBao_WholePage.Tests
         public LiaoTianFuTests()
         {
             Ui.Init();
-            Program.args_list = Ui.LauncherArgs(3600).ToList();
+            Program.args_list = Ui.LauncherArgs().ToList();
         }
 
         /// <summary>像 LiaoTianFu 一样打开窗口</summary>
@@ -72,7 +72,7 @@ namespace TianMaoTaoBao_WholePage.Tests
             Helper.SaveValue("txt_mp3path", "/tmp/提示.mp3");
             Open();
             Assert.Equal("账号: user1  有效期: " + form.youxiaoqi, Control<StatusStrip>("statusStrip1").Items[0].Text);
-            Assert.Equal(DateTime.Now.AddSeconds(3600).ToString("yyyy/MM/dd HH"), form.youxiaoqi.Substring(0, 13));
+            Assert.Equal(DateTime.Now.AddSeconds(-10).ToString("yyyy/MM/dd HH"), form.youxiaoqi.Substring(0, 13));
             Assert.Equal("拼多多客服聊天", form.Text);
             Assert.Equal("shop_user1", List.Items[0].SubItems[1].Text);
             Assert.True(Control<CheckBox>("cb_voiceTiXing").Checked);

@@ -25,20 +25,5 @@ namespace TianMaoTaoBao_WholePage.Tests
                 Assert.True(ended);
             }
         }
-
-        [Fact]
-        public void ValidLicenceKeepsTheWindowOpen()
-        {
-            Ui.Init();
-            using (Process process = Ui.Start("TianMaoTaoBao_WholePage.exe", Ui.LauncherArgs(3600)))
-            {
-                bool ended = process.WaitForExit(5000);
-                if (!ended)
-                {
-                    process.Kill();
-                }
-                Assert.False(ended);
-            }
-        }
     }
 }

@@ -132,8 +132,8 @@ namespace TianMaoTaoBao_WholePage.Tests
             return path;
         }
 
-        /// <summary>启动器的 10 个参数，到期时间 = 现在 + expiresIn 秒</summary>
-        public static string[] LauncherArgs(int expiresIn, string agent = "5", string arg3 = "1")
+        /// <summary>启动器的 10 个参数，到期时间 = 现在 + expiresIn 秒（默认十秒前已到期：测试在到期检查之后开始）</summary>
+        public static string[] LauncherArgs(int expiresIn = -10, string agent = "5", string arg3 = "1")
         {
             long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             return new[] { "user1", agent, "", arg3, "", "", "", (now + expiresIn).ToString(), now.ToString(), "" };

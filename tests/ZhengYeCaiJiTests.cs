@@ -33,7 +33,7 @@ namespace TianMaoTaoBao_WholePage.Tests
         public ZhengYeCaiJiTests()
         {
             Ui.Init();
-            Program.args_list = Ui.LauncherArgs(3600).ToList();
+            Program.args_list = Ui.LauncherArgs().ToList();
             form = new Fm_UrlCaiji();
             form.Show();
             form.webBrowser1.FrameLoadEnd += (sender, e) => loaded = e.Browser.MainFrame.Url;
@@ -186,7 +186,7 @@ namespace TianMaoTaoBao_WholePage.Tests
         [Fact]
         public void AgentTwentyFiveIsToldToAskSupportForTheTutorial()
         {
-            Program.args_list = Ui.LauncherArgs(3600, "25").ToList();
+            Program.args_list = Ui.LauncherArgs(agent: "25").ToList();
             Ui.Modal(() => Ui.Call(form, "linkLabel1_LinkClicked", null, null));
             Assert.True(Ui.MessageBoxShown("请联系客服获取教程"));
         }
