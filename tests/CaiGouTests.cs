@@ -135,7 +135,7 @@ namespace TianMaoTaoBao_WholePage.Tests
             Open(false);
             Helper.SaveValue("logincookie", "");
             Load("buy.taobao.com/auction/buy_now.jhtml");
-            Assert.Contains("_tb_token_=t4; ", Helper.GetValue("logincookie"));
+            Assert.Equal("_tb_token_=t4; ", Helper.GetValue("logincookie"));
         }
     }
 }

@@ -59,6 +59,22 @@ namespace TianMaoTaoBao_WholePage.Tests
         }
 
         [Fact]
+        public void GetZhongjianStrTakesTheTextAfterTheLeftMarkerUpToTheRightOne()
+        {
+            //倒查：最后一个左标记之后
+            Assert.Equal("b", Helper.GetZhongjianStr("[a] [b]", "[", "]", "", "", 0, 1));
+            //右标记不在：空
+            Assert.Equal("", Helper.GetZhongjianStr("lightPayCashier.htm?orderId=778899", "orderId=", "&", "", "", 1, 0));
+        }
+
+        [Fact]
+        public void JudgeNumChecksEveryCharacter()
+        {
+            Assert.True(Helper.Judge_num("123"));
+            Assert.False(Helper.Judge_num("12a"));
+        }
+
+        [Fact]
         public void IniSetValueReplacesOnlyItsKey()
         {
             File.WriteAllText(Ui.Dir + "/Config.ini", "[Other]\nSendUrl=7\n[Config]\nSendUrl=0\nName=x\n");

@@ -58,7 +58,14 @@ namespace TianMaoTaoBao_WholePage
             if (dt.Rows.Count > 0)
             {
                 string Thumb_url = dt.Rows[0]["Thumb_url"].ToString();
-                pictureBox1.Image = Image.FromStream(WebRequest.Create(Thumb_url).GetResponse().GetResponseStream());
+                try
+                {
+                    pictureBox1.Image = Image.FromStream(new MemoryStream(new WebClient().DownloadData(Thumb_url)));
+                }
+                catch (Exception)
+                {
+                    //缩略图取不到时不显示
+                }
                 lb_spec.Text = dt.Rows[0]["Spec1"].ToString();
                 lb_num.Text = dt.Rows[0]["Number"].ToString();
                 lb_price.Text = dt.Rows[0]["Price"].ToString();
@@ -131,13 +138,16 @@ namespace TianMaoTaoBao_WholePage
             var k = new System.Net.Cookie(obj.Name, obj.Value);
             ltcook = ltcook + obj.Name + "=" + obj.Value + "; ";
             k.Domain = obj.Domain;
-            if (MyCookies.ContainsKey(obj.Name))
+            lock (MyCookies)
             {
-                MyCookies[obj.Name] = obj.Value;
-            }
-            else
-            {
-                MyCookies.Add(obj.Name, obj.Value);
+                if (MyCookies.ContainsKey(obj.Name))
+                {
+                    MyCookies[obj.Name] = obj.Value;
+                }
+                else
+                {
+                    MyCookies.Add(obj.Name, obj.Value);
+                }
             }
             BaseToolsCls.container.Add(k);
         }
@@ -146,8 +156,13 @@ namespace TianMaoTaoBao_WholePage
         public class CookieVisitor : ICookieVisitor
         {
             public event Action<CefSharp.Cookie> SendCookie;
+            /// <summary>
+            /// 遍历完所有 Cookie（遍历结束时 Dispose）
+            /// </summary>
+            public event Action VisitEnd;
             public void Dispose()
             {
+                VisitEnd?.Invoke();
             }
 
             public bool Visit(CefSharp.Cookie cookie, int count, int total, ref bool deleteCookie)
@@ -164,10 +179,12 @@ namespace TianMaoTaoBao_WholePage
             visitor.SendCookie += visitor_SendCookie;
             var cookieManager = Cef.GetGlobalCookieManager();
 
-            cookieManager.VisitAllCookies(visitor);
             Dictionary<string, string> dici = MyCookies;
             string _m_h5_tk = null;
-            MyCookies.TryGetValue("_m_h5_tk", out _m_h5_tk);
+            lock (MyCookies)
+            {
+                MyCookies.TryGetValue("_m_h5_tk", out _m_h5_tk);
+            }
 
             string curUrl = e.Browser.MainFrame.Url;
 
@@ -182,11 +199,11 @@ namespace TianMaoTaoBao_WholePage
             if (e.Browser.MainFrame.Url.Contains("buy.taobao.com"))
             {
                 Buyurl = true;
-                Helper.SaveValue("logincookie", this.ltcook);
+                visitor.VisitEnd += () => Helper.SaveValue("logincookie", this.ltcook);
             }
             if (e.Browser.MainFrame.Url.Contains("member1.taobao.com/member/fresh/deliver_address.htm"))
             {
-                Helper.SaveValue("logincookie", this.ltcook);
+                visitor.VisitEnd += () => Helper.SaveValue("logincookie", this.ltcook);
             }
             if (e.Browser.MainFrame.Url.Contains("h5.m.taobao.com/awp/core/detail.htm") || e.Browser.MainFrame.Url.Contains("item.taobao.com/item.htm") || e.Browser.MainFrame.Url.Contains("detail.tmall.com/item.htm"))
             {
@@ -209,6 +226,9 @@ namespace TianMaoTaoBao_WholePage
             {
                 remakesub = true;
             }
+            //Cookie 遍历完再保存登录 Cookie，之后清空，下次加载重新拼
+            visitor.VisitEnd += () => ltcook = "";
+            cookieManager.VisitAllCookies(visitor);
         }
         private void button3_Click(object sender, EventArgs e)
         {

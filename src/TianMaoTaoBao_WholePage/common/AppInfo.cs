@@ -188,7 +188,7 @@ namespace TianMaoTaoBao_WholePage.common
                         return returnList;
                 }
 
-            } while (endPos > sPos);
+            } while (endPos >= sPos);
 
             return returnList;
 

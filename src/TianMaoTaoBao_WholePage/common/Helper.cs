@@ -63,7 +63,7 @@ namespace TianMaoTaoBao_WholePage.common
                         return returnList;
                 }
 
-            } while (endPos > sPos);
+            } while (endPos >= sPos);
 
             return returnList;
 
@@ -104,9 +104,12 @@ namespace TianMaoTaoBao_WholePage.common
                 int AAA = str_totalTxt.LastIndexOf(str_leftTxt);
                 if (AAA >= 0)
                 {
-                    int BBB = str_totalTxt.LastIndexOf(str_rightTxt, AAA + str_leftTxt.Length);
-                    zhongjianStr = str_totalTxt.Substring(AAA + str_leftTxt.Length, BBB - AAA - str_leftTxt.Length);
-                    zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
+                    int BBB = str_totalTxt.IndexOf(str_rightTxt, AAA + str_leftTxt.Length);
+                    if (BBB >= 0)
+                    {
+                        zhongjianStr = str_totalTxt.Substring(AAA + str_leftTxt.Length, BBB - AAA - str_leftTxt.Length);
+                        zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
+                    }
                 }
             }
             else
@@ -115,8 +118,11 @@ namespace TianMaoTaoBao_WholePage.common
                 if (AAA >= 0)
                 {
                     int BBB = str_totalTxt.IndexOf(str_rightTxt, AAA + str_leftTxt.Length);
-                    zhongjianStr = str_totalTxt.Substring(AAA + str_leftTxt.Length, BBB - AAA - str_leftTxt.Length);
-                    zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
+                    if (BBB >= 0)
+                    {
+                        zhongjianStr = str_totalTxt.Substring(AAA + str_leftTxt.Length, BBB - AAA - str_leftTxt.Length);
+                        zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
+                    }
                 }
             }
 
@@ -184,7 +190,7 @@ namespace TianMaoTaoBao_WholePage.common
             {
                 int i;
                 int len = t.Length;
-                for (i = 0; i < len - 1; i++)
+                for (i = 0; i < len; i++)
                 {
                     byte asc = Convert.ToByte(t[i]);
                     if (asc < 48 || asc > 57)
