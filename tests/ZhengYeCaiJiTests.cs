@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CefSharp;
 using Pdd;
@@ -139,6 +140,11 @@ namespace TianMaoTaoBao_WholePage.Tests
             ClickCell(3, 1);
             Assert.Equal(server.Root + "item4", Control<TextBox>("txt_wangzhi").Text);
             Assert.True(Ui.Pump(() => loaded == server.Root + "item4"));
+            //表头的全选框勾的是勾选列
+            Ui.Call(form, "AddFullSelect");
+            grid.Controls.OfType<CheckBox>().Single().Checked = true;
+            Assert.Equal(new[] { "True", "True" }, Column(1));
+            Assert.Equal(new[] { "1", "2" }, Column(0));
         }
 
         [Fact]
@@ -171,8 +177,15 @@ namespace TianMaoTaoBao_WholePage.Tests
         }
 
         [Fact]
-        public void StopEnablesTheButtons()
+        public void PauseHoldsTheGrabUntilContinueAndStopEnablesTheButtons()
         {
+            GoTo(server.Root + "s.taobao.com/search?q=x");
+            Control<Button>("btn_zhuaqu").PerformClick();
+            Control<Button>("btn_zanting").PerformClick();
+            Ui.Pump(() => false, 2);
+            Assert.True(grid.Rows.Count < 2);
+            Control<Button>("btn_jixu").PerformClick();
+            Assert.True(Ui.Pump(() => grid.Rows.Count == 2 && Control<Button>("btn_zhuaqu").Enabled));
             GoTo(server.Root + "a");
             Control<Button>("btn_zhuaqu").PerformClick();
             Assert.False(Control<Button>("btn_Enter").Enabled);
@@ -181,6 +194,19 @@ namespace TianMaoTaoBao_WholePage.Tests
             Assert.True(Control<Button>("btn_zhuaqu").Enabled);
             Assert.Equal("1", Ui.Get<string>(form, "stop_state"));
             Assert.True(Ui.Pump(() => !Control<Button>("btn_zanting").Enabled));
+        }
+
+        [Fact]
+        public void PauseAfterAFailedGrabDoesNotThrow()
+        {
+            //首页还没加载完就抓取：抓取线程出错结束
+            Fm_UrlCaiji early = new Fm_UrlCaiji();
+            early.Show();
+            Ui.Get<Button>(early, "btn_zhuaqu").PerformClick();
+            Assert.True(Ui.Pump(() => Ui.MessageBoxShown("抓取出错！") && !Ui.Get<Thread>(early, "thr").IsAlive));
+            Ui.Get<Button>(early, "btn_zanting").PerformClick();
+            Ui.Get<Button>(early, "btn_jixu").PerformClick();
+            early.Close();
         }
 
         [Fact]

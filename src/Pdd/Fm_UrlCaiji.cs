@@ -95,6 +95,7 @@ namespace Pdd
         private void Dgv_CxPx()
         {
             //添加序号
+            count_jichu = dgv_UrlCaiji.Rows.Count;
             if (dgv_UrlCaiji.Rows.Count > 0)
             {
                 for (int i = 0; i < dgv_UrlCaiji.Rows.Count; i++)
@@ -161,7 +162,7 @@ namespace Pdd
             CheckBox ckAll = (CheckBox)sender;
             for (int i = 0; i < dgv_UrlCaiji.Rows.Count; i++)
             {
-                dgv_UrlCaiji.Rows[i].Cells[0].Value = ckAll.Checked;
+                dgv_UrlCaiji.Rows[i].Cells[1].Value = ckAll.Checked;
             }
             dgv_UrlCaiji.EndEdit();
         }
@@ -192,6 +193,7 @@ namespace Pdd
             btn_jixu.Enabled = true;
             stop_state = "";
             zhuaqu_state = "";
+            zanting_event.Set();
 
             lbl_jindu.Text = "初始化数据，请等待...";
             Th_zhuaqu();
@@ -200,6 +202,10 @@ namespace Pdd
         private string zhuaqu_state = "";
         //多线程
         Thread thr = null;
+        /// <summary>
+        /// 暂停时复位，继续、停止时置位：抓取线程每加一条前等它
+        /// </summary>
+        private ManualResetEvent zanting_event = new ManualResetEvent(true);
         private string stop_state = "";
         private Socket sSocket = null;
         private Socket serverSocket = null;
@@ -306,7 +312,7 @@ namespace Pdd
                         return r;
                     }
                 }
-            } while (iEnd > iStart);
+            } while (iEnd >= iStart);
             return r;
         }
         public static void wait(int sec)
@@ -371,7 +377,7 @@ namespace Pdd
                             }
                         }
                     }
-                    catch (Exception exp) { }
+                    catch (Exception exp) { MessageBox.Show("抓取出错！"); common.Helper.jilu_error(exp.Message + "|" + exp.StackTrace, "zhuqu"); }
                 }
                 else
                 {
@@ -437,6 +443,11 @@ namespace Pdd
                     num++;
                     for (int i = 0; i < ModelList.Count; i++)
                     {
+                        zanting_event.WaitOne();
+                        if (stop_state == "1")
+                        {
+                            break;
+                        }
                         List<string> r = new List<string>();
                         r.Add("https://item.taobao.com/item.htm?id=" + ModelList[i].goods_id + "|" + ModelList[i].title);
                         this.Invoke(ud, new object[] { r, "" });
@@ -503,7 +514,7 @@ namespace Pdd
 
                     productList_model pm = JsonConvert.DeserializeObject<productList_model>(r);
                     st = pm.productListHmtl;
-                    if (st != null && (!st.Contains("此次搜索商品失败，您可以点此") || ct == 3))
+                    if (ct == 3 || (st != null && !st.Contains("此次搜索商品失败，您可以点此")))
                     {
                         break;
                     }
@@ -1008,6 +1019,7 @@ namespace Pdd
         private void btn_stop_Click(object sender, EventArgs e)
         {
             stop_state = "1";
+            zanting_event.Set();
             thr = null;
             btn_houtui.Enabled = true;
             btn_Qianjin.Enabled = true;
@@ -1029,7 +1041,7 @@ namespace Pdd
             {
                 return;
             }
-            thr.Suspend();
+            zanting_event.Reset();
 
             btn_Quanxuan.Enabled = true;
             btn_Quanbuxuan.Enabled = true;
@@ -1045,7 +1057,7 @@ namespace Pdd
             {
                 return;
             }
-            thr.Resume();
+            zanting_event.Set();
             btn_Quanxuan.Enabled = false;
             btn_Quanbuxuan.Enabled = false;
             btn_FanXuan.Enabled = false;
