@@ -84,7 +84,16 @@ namespace TianMaoTaoBao_WholePage.Tests
         public void TheListShowsEachShopsStateUnreadAndColour()
         {
             Open();
-            Refresh();
+            //控件只能在界面线程里改
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Refresh();
+            }
+            finally
+            {
+                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+            }
             Assert.Equal(new[] { "店A|已授权|无", "店B|已失效|无", "店C|已授权|有" }, List.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
             Assert.Equal(new[] { Color.White, Color.Red, Color.Yellow }, List.Items.Cast<ListViewItem>().Select(i => i.BackColor));
         }

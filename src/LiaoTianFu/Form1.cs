@@ -118,7 +118,8 @@ namespace LiaoTianFu
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("程序出错！");
+                Helper.jilu_error(ex.Message + "|" + ex.StackTrace, "Form1_Load");
             }
         }
 
@@ -152,10 +153,9 @@ namespace LiaoTianFu
 
             for (int i = 0; i < list.Count; i++)
             {
-                StartProc(Directory.GetCurrentDirectory() + "\\Child_page.exe", list[i]);
-                Thread.Sleep(1000);
+                Process exep = StartProc(Directory.GetCurrentDirectory() + "\\Child_page.exe", list[i]);
 
-                IntPtr jubing = FindWindow(null, "chatOnline");
+                IntPtr jubing = DengDaiJubing(exep);
 
                 SetParent(jubing, QianRujubing);
                 MoveWindow(jubing, 0, 0, 1325, 660, true);
@@ -183,7 +183,8 @@ namespace LiaoTianFu
         /// </summary>
         /// <param name="ProcName">进程名称＋路径</param>
         /// <param name="args">传递的参数</param>
-        public static void StartProc(string ProcName, string args)
+        /// <returns>启动的进程，启动不了时为 null</returns>
+        public static Process StartProc(string ProcName, string args)
         {
             ProcessStartInfo processstartinfo = new ProcessStartInfo();
             processstartinfo.FileName = ProcName;
@@ -196,11 +197,28 @@ namespace LiaoTianFu
             {
                 exep.StartInfo.WindowStyle = ProcessWindowStyle.Minimized;//窗口最小化
                 exep.Start();
+                return exep;
             }
             catch (System.ComponentModel.Win32Exception)
             {
                 //此异常发生在用户点取消时
+                return null;
             }
+        }
+
+        /// <summary>
+        /// 等子窗体 chatOnline 出来（最多 30 秒），返回它的句柄；进程没起来或已退出时为 0
+        /// </summary>
+        /// <param name="exep">子窗体进程</param>
+        private static IntPtr DengDaiJubing(Process exep)
+        {
+            IntPtr jubing = IntPtr.Zero;
+            for (int i = 0; i < 300 && jubing == IntPtr.Zero && exep != null && !exep.HasExited; i++)
+            {
+                Thread.Sleep(100);
+                jubing = FindWindow(null, "chatOnline");
+            }
+            return jubing;
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -221,11 +239,11 @@ namespace LiaoTianFu
         {
             try
             {
-                if (lastjubing != dic_jubing["norradex"])
+                if (lastjubing != dic_jubing["shop_user1"])
                 {
                     MoveWindow(lastjubing, fu_Width + 1, fu_Hight + 1, fu_Width, fu_Hight, true);
-                    MoveWindow(dic_jubing["norradex"], 0, 0, fu_Width, fu_Hight, true);
-                    lastjubing = dic_jubing["norradex"];
+                    MoveWindow(dic_jubing["shop_user1"], 0, 0, fu_Width, fu_Hight, true);
+                    lastjubing = dic_jubing["shop_user1"];
 
                 }
 
@@ -288,7 +306,7 @@ namespace LiaoTianFu
                     {
                         if (e.Button == MouseButtons.Left)
                         {
-                            string kayid = lv_DpShow.SelectedItems[0].Tag.ToString();
+                            string kayid = Convert.ToString(lv_DpShow.SelectedItems[0].Tag);
                             string chaXunSql = "select * from  Dp_Info  where id='" + kayid.Replace("'", "''") + "' ";
                             string cc_sqliteYuanpath = System.IO.Directory.GetCurrentDirectory() + "\\dp.sqlite";
                             System.Data.DataTable dt_tixing_List = SQLiteHelper.QueryData(chaXunSql, cc_sqliteYuanpath);
@@ -351,7 +369,7 @@ namespace LiaoTianFu
                 int meiyoushouquan = 0;
                 int weidu = 0;
 
-                lv_DpShow.Items.Clear();
+                List<ListViewItem> list_lv = new List<ListViewItem>();
                 string chaXunSql = "select * from Dp_Info";
 
                 System.Data.DataTable dt_EducationInfo_List = SQLiteHelper.QueryData(chaXunSql, cc_sqliteYuanpath);
@@ -396,13 +414,13 @@ namespace LiaoTianFu
 
 
                         lv.Tag = dt_EducationInfo_List.Rows[i]["id"].ToString();
+                        list_lv.Add(lv);
+                    }
 
-
-                        if (this.IsHandleCreated)
-                        {
-                            AddLvv ss = new AddLvv(AddLv);//跨线程不安全问题
-                            this.Invoke(ss, lv);
-                        }
+                    if (this.IsHandleCreated)
+                    {
+                        AddLvv ss = new AddLvv(AddLv);//跨线程不安全问题
+                        this.Invoke(ss, list_lv);
                     }
 
 
@@ -443,7 +461,7 @@ namespace LiaoTianFu
             }
             catch (Exception ex)
             {
-         
+                Helper.jilu_error(ex.Message + "|" + ex.StackTrace, "chongxinLv");
             }
 
         }
@@ -451,13 +469,13 @@ namespace LiaoTianFu
         /// <summary>
         ///加载窗体列表
         /// </summary>
-        /// <param name="lv"></param>
-        void AddLv(ListViewItem lv)
+        /// <param name="list_lv"></param>
+        void AddLv(List<ListViewItem> list_lv)
         {
             try
             {
-
-                lv_DpShow.Items.Add(lv);
+                lv_DpShow.Items.Clear();
+                lv_DpShow.Items.AddRange(list_lv.ToArray());
 
             }
             catch (Exception)
@@ -470,10 +488,11 @@ namespace LiaoTianFu
 
         void boFangMp3(string mp3Path)
         {
+            NLayer.MpegFile mp3 = null;
             try
             {
                 //NLayer 解码 MP3，转成 16 位 PCM 的 wav 交给 SoundPlayer 播放
-                NLayer.MpegFile mp3 = new NLayer.MpegFile(mp3Path);
+                mp3 = new NLayer.MpegFile(mp3Path);
                 MemoryStream pcm = new MemoryStream();
                 BinaryWriter pcmWriter = new BinaryWriter(pcm);
                 float[] buffer = new float[4096];
@@ -506,6 +525,10 @@ namespace LiaoTianFu
             }
             catch (Exception)
             {
+                if (mp3 != null)
+                {
+                    mp3.Dispose();
+                }
 
 
             }
@@ -694,10 +717,9 @@ namespace LiaoTianFu
                     {
                         if (IsWindow(dic_jubing[item]) != 1)
                         {
-                            StartProc(Directory.GetCurrentDirectory() + "\\Child_page.exe", item);
-                            Thread.Sleep(800);
+                            Process exep = StartProc(Directory.GetCurrentDirectory() + "\\Child_page.exe", item);
 
-                            IntPtr jubing = FindWindow(null, "chatOnline");
+                            IntPtr jubing = DengDaiJubing(exep);
 
                             SetParent(jubing, QianRujubing);
                             MoveWindow(jubing, fu_Width + 1, fu_Hight + 1, fu_Width, fu_Hight, true);
@@ -751,7 +773,7 @@ namespace LiaoTianFu
         }
 
 
-        private delegate void AddLvv(ListViewItem lv);
+        private delegate void AddLvv(List<ListViewItem> list_lv);
 
 
 
