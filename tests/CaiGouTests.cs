@@ -10,7 +10,7 @@ using Xunit;
 namespace TianMaoTaoBao_WholePage.Tests
 {
     /// <summary>
-    /// 采购 PurchaseForm：C1、C2、C4、C6
+    /// 采购 PurchaseForm：订单显示、自动下单、付款记录、登录 Cookie
     /// </summary>
     public class CaiGouTests : IDisposable
     {

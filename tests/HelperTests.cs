@@ -11,7 +11,7 @@ using Xunit;
 namespace TianMaoTaoBao_WholePage.Tests
 {
     /// <summary>
-    /// H2、H3 与 INIhelp
+    /// 采购账号入库、HttpHelper 提交表单、取中间字符串、数字判断与 INIhelp
     /// </summary>
     public class HelperTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace TianMaoTaoBao_WholePage.Tests
 {
     /// <summary>
-    /// 聊聊助手 Form1：L1–L5
+    /// 聊聊助手 Form1：启动、店铺列表刷新、点店铺、声音设置与试听
     /// </summary>
     public class LiaoTianFuTests : IDisposable
     {

@@ -4,7 +4,7 @@ using Xunit;
 namespace TianMaoTaoBao_WholePage.Tests
 {
     /// <summary>
-    /// 按进程名启动；到期时间已过的窗口一秒后自己结束，参数[3]不大于 0 的聊聊助手一分钟后结束（W8、L7）
+    /// 按进程名启动；到期时间已过的窗口一秒后自己结束，参数[3]不大于 0 的聊聊助手一分钟后结束
     /// </summary>
     public class StartTests
     {

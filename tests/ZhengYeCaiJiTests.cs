@@ -11,7 +11,7 @@ using Xunit;
 namespace TianMaoTaoBao_WholePage.Tests
 {
     /// <summary>
-    /// 整页采集 Fm_UrlCaiji：W1–W7，弹出的页面在本浏览器打开
+    /// 整页采集 Fm_UrlCaiji：打开网页、抓取、勾选删除、确定、导出、暂停继续停止、使用教程，弹出的页面在本浏览器打开
     /// </summary>
     public class ZhengYeCaiJiTests : IDisposable
     {
