@@ -186,9 +186,6 @@ namespace LiaoTianFu
         /// <returns>启动的进程，启动不了时为 null</returns>
         public static Process StartProc(string ProcName, string args)
         {
-            ProcessStartInfo processstartinfo = new ProcessStartInfo();
-            processstartinfo.FileName = ProcName;
-            processstartinfo.Arguments = args;
             Process exep = new Process();
             exep.StartInfo.FileName = ProcName;
             exep.StartInfo.Arguments = args;
@@ -306,13 +303,13 @@ namespace LiaoTianFu
                     {
                         if (e.Button == MouseButtons.Left)
                         {
-                            string kayid = Convert.ToString(lv_DpShow.SelectedItems[0].Tag);
-                            string chaXunSql = "select * from  Dp_Info  where id='" + kayid.Replace("'", "''") + "' ";
+                            string dp_id = Convert.ToString(lv_DpShow.SelectedItems[0].Tag);
+                            string chaXunSql = "select * from  Dp_Info  where id='" + dp_id.Replace("'", "''") + "' ";
                             string cc_sqliteYuanpath = System.IO.Directory.GetCurrentDirectory() + "\\dp.sqlite";
-                            System.Data.DataTable dt_tixing_List = SQLiteHelper.QueryData(chaXunSql, cc_sqliteYuanpath);
-                            if (dt_tixing_List != null && dt_tixing_List.Rows.Count > 0)
+                            System.Data.DataTable dt_Dp_Info = SQLiteHelper.QueryData(chaXunSql, cc_sqliteYuanpath);
+                            if (dt_Dp_Info != null && dt_Dp_Info.Rows.Count > 0)
                             {
-                                string Dp_no = dt_tixing_List.Rows[0]["Dp_no"].ToString();
+                                string Dp_no = dt_Dp_Info.Rows[0]["Dp_no"].ToString();
                                 if (dic_jubing.ContainsKey(Dp_no))
                                 {
                                     if (lastjubing != dic_jubing[Dp_no])
@@ -357,7 +354,7 @@ namespace LiaoTianFu
         {
             try
             {
-                PalyMp3dele powerLogin = new PalyMp3dele(boFangMp3);//跨线程不安全问题
+                PalyMp3dele bofang = new PalyMp3dele(boFangMp3);//跨线程不安全问题
 
                 string cc_sqliteYuanpath = System.IO.Directory.GetCurrentDirectory() + "\\dp.sqlite";
                 //检查数据库有没有，没有返回
@@ -372,27 +369,27 @@ namespace LiaoTianFu
                 List<ListViewItem> list_lv = new List<ListViewItem>();
                 string chaXunSql = "select * from Dp_Info";
 
-                System.Data.DataTable dt_EducationInfo_List = SQLiteHelper.QueryData(chaXunSql, cc_sqliteYuanpath);
-                if (dt_EducationInfo_List != null && dt_EducationInfo_List.Rows.Count > 0)
+                System.Data.DataTable dt_Dp_List = SQLiteHelper.QueryData(chaXunSql, cc_sqliteYuanpath);
+                if (dt_Dp_List != null && dt_Dp_List.Rows.Count > 0)
                 {
                     weidu = 0;
-                    for (int i = 0; i < dt_EducationInfo_List.Rows.Count; i++)
+                    for (int i = 0; i < dt_Dp_List.Rows.Count; i++)
                     {
 
                         ListViewItem lv = new ListViewItem();
-                        lv.Text = dt_EducationInfo_List.Rows[i]["Dp_no"].ToString();
+                        lv.Text = dt_Dp_List.Rows[i]["Dp_no"].ToString();
 
-                        lv.SubItems.Add(dt_EducationInfo_List.Rows[i]["code"].ToString() == "1" ? "已授权" : "已失效");  //code=1授权成功。-1失效
-                        lv.SubItems.Add(dt_EducationInfo_List.Rows[i]["msg_state"].ToString() == "1" ? "有" : "无");
+                        lv.SubItems.Add(dt_Dp_List.Rows[i]["code"].ToString() == "1" ? "已授权" : "已失效");  //code=1授权成功。-1失效
+                        lv.SubItems.Add(dt_Dp_List.Rows[i]["msg_state"].ToString() == "1" ? "有" : "无");
 
 
-                        if (dt_EducationInfo_List.Rows[i]["code"].ToString() != "1")
+                        if (dt_Dp_List.Rows[i]["code"].ToString() != "1")
                         {
                             lv.BackColor = Color.Red;
                             meiyoushouquan = 1;
                         }
 
-                        if (dt_EducationInfo_List.Rows[i]["msg_state"].ToString() == "1")
+                        if (dt_Dp_List.Rows[i]["msg_state"].ToString() == "1")
                         {
                             lv.BackColor = Color.Yellow;
 
@@ -400,27 +397,27 @@ namespace LiaoTianFu
                             {
                                 if (weidu == 0)
                                 {
-                                    this.Invoke(powerLogin, Directory.GetCurrentDirectory() + "\\虾皮未读提醒.mp3");
+                                    this.Invoke(bofang, Directory.GetCurrentDirectory() + "\\虾皮未读提醒.mp3");
                                     weidu = 1;
                                 }
 
                             }
 
                         }
-                        else if (dt_EducationInfo_List.Rows[i]["code"].ToString() == "1")
+                        else if (dt_Dp_List.Rows[i]["code"].ToString() == "1")
                         {
                             lv.BackColor = Color.White;
                         }
 
 
-                        lv.Tag = dt_EducationInfo_List.Rows[i]["id"].ToString();
+                        lv.Tag = dt_Dp_List.Rows[i]["id"].ToString();
                         list_lv.Add(lv);
                     }
 
                     if (this.IsHandleCreated)
                     {
-                        AddLvv ss = new AddLvv(AddLv);//跨线程不安全问题
-                        this.Invoke(ss, list_lv);
+                        AddLvv addlv = new AddLvv(AddLv);//跨线程不安全问题
+                        this.Invoke(addlv, list_lv);
                     }
 
 
@@ -437,7 +434,7 @@ namespace LiaoTianFu
 
                                 if (this.IsHandleCreated)
                                 {
-                                    this.Invoke(powerLogin, Directory.GetCurrentDirectory() + "\\DxTiShi.mp3");
+                                    this.Invoke(bofang, Directory.GetCurrentDirectory() + "\\DxTiShi.mp3");
                                 }
 
                             }
@@ -447,7 +444,7 @@ namespace LiaoTianFu
 
                                 if (this.IsHandleCreated)
                                 {
-                                    this.Invoke(powerLogin, Helper.GetValue("txt_mp3path"));
+                                    this.Invoke(bofang, Helper.GetValue("txt_mp3path"));
                                 }
 
                             }
@@ -743,7 +740,7 @@ namespace LiaoTianFu
 
 
 
-        public void load_qiehuan(string username, string passwrord)
+        public void load_qiehuan(string username, string password)
         {
 
             if (username == "1")
