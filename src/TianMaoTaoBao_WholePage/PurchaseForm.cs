@@ -53,8 +53,7 @@ namespace TianMaoTaoBao_WholePage
         private void PurchaseForm_Load(object sender, EventArgs e)
         {
             //获取订单的信息在右边表格详细展示 
-            DataTable dt = new DataTable();
-            dt = SQLiteHelper.QueryData("select * from Order_Info where OrderNo = '"+SqlText(Program.OrderNo)+"' ",Order_Db);
+            DataTable dt = SQLiteHelper.QueryData("select * from Order_Info where OrderNo = '"+SqlText(Program.OrderNo)+"' ",Order_Db);
             if (dt.Rows.Count > 0)
             {
                 string Thumb_url = dt.Rows[0]["Thumb_url"].ToString();
@@ -76,8 +75,7 @@ namespace TianMaoTaoBao_WholePage
             }
 
 
-            string caigouUrl = "";
-            caigouUrl = Program.caigouUrl;
+            string caigouUrl = Program.caigouUrl;
             //取到数据库的采购地址 判断是进行跳转到淘宝还是拼多多
             txt_wangzhi.Text = caigouUrl;
             string cachepath = "";
@@ -135,9 +133,9 @@ namespace TianMaoTaoBao_WholePage
 
         private void visitor_SendCookie(CefSharp.Cookie obj)//获取cookie
         {
-            var k = new System.Net.Cookie(obj.Name, obj.Value);
+            var cookie = new System.Net.Cookie(obj.Name, obj.Value);
             ltcook = ltcook + obj.Name + "=" + obj.Value + "; ";
-            k.Domain = obj.Domain;
+            cookie.Domain = obj.Domain;
             lock (MyCookies)
             {
                 if (MyCookies.ContainsKey(obj.Name))
@@ -149,7 +147,7 @@ namespace TianMaoTaoBao_WholePage
                     MyCookies.Add(obj.Name, obj.Value);
                 }
             }
-            BaseToolsCls.container.Add(k);
+            BaseToolsCls.container.Add(cookie);
         }
         public static Dictionary<string, string> MyCookies = new Dictionary<string, string>();
 
@@ -179,14 +177,11 @@ namespace TianMaoTaoBao_WholePage
             visitor.SendCookie += visitor_SendCookie;
             var cookieManager = Cef.GetGlobalCookieManager();
 
-            Dictionary<string, string> dici = MyCookies;
             string _m_h5_tk = null;
             lock (MyCookies)
             {
                 MyCookies.TryGetValue("_m_h5_tk", out _m_h5_tk);
             }
-
-            string curUrl = e.Browser.MainFrame.Url;
 
             if (!string.IsNullOrEmpty(uname))
             {
@@ -237,8 +232,8 @@ namespace TianMaoTaoBao_WholePage
             if (sourceHtml.Contains("南郭老先生"))
             {
                 string FromStr = "class=\"site-nav-login-info-nick \">";
-                string ReplaceStr = "</a>";
-                string name = Helper.GetZhongjianStr(sourceHtml, FromStr, ReplaceStr, "", "", 1, 1);
+                string ToStr = "</a>";
+                string name = Helper.GetZhongjianStr(sourceHtml, FromStr, ToStr, "", "", 1, 1);
             }
         }
         //对采购软件标题进行清空
@@ -259,8 +254,8 @@ namespace TianMaoTaoBao_WholePage
                 //获取网页的源码
                 string sourceHtml = webBrowser1.GetMainFrame().GetSourceAsync().Result;
                 string FromStr = "class=\"site-nav-login-info-nick \">";
-                string ReplaceStr = "</a>";
-                string name = Helper.GetZhongjianStr(sourceHtml, FromStr, ReplaceStr, "", "", 1, 1);
+                string ToStr = "</a>";
+                string name = Helper.GetZhongjianStr(sourceHtml, FromStr, ToStr, "", "", 1, 1);
                 if (name != "")
                 {
                     AddLable addlabel = new AddLable(qingkong);
@@ -273,11 +268,11 @@ namespace TianMaoTaoBao_WholePage
                 {
                     string str1 = webBrowser1.GetMainFrame().GetSourceAsync().Result;
                     string FromStr1 = "shopId=";
-                    string ReplaceStr1 = ";";
-                    shopid = BaseTools.str_FindStr(str1, FromStr1, ReplaceStr1, 1, false, false, false, "", "", "", "")[0];
+                    string ToStr1 = ";";
+                    shopid = BaseTools.str_FindStr(str1, FromStr1, ToStr1, 1, false, false, false, "", "", "", "")[0];
                     FromStr1 = "userid=";
-                    ReplaceStr1 = ";";
-                    sellerid = BaseTools.str_FindStr(str1, FromStr1, ReplaceStr1, 1, false, false, false, "", "", "", "")[0];
+                    ToStr1 = ";";
+                    sellerid = BaseTools.str_FindStr(str1, FromStr1, ToStr1, 1, false, false, false, "", "", "", "")[0];
                 }
                 else
                 {
@@ -285,19 +280,19 @@ namespace TianMaoTaoBao_WholePage
                     {
                         string str1 = webBrowser1.GetMainFrame().GetSourceAsync().Result;
                         string FromStr1 = "shopId=";
-                        string ReplaceStr1 = ";";
-                        shopid = BaseTools.str_FindStr(str1, FromStr1, ReplaceStr1, 1, false, false, false, "", "", "", "")[0];
+                        string ToStr1 = ";";
+                        shopid = BaseTools.str_FindStr(str1, FromStr1, ToStr1, 1, false, false, false, "", "", "", "")[0];
                         try
                         {
                             FromStr1 = "?userId=";
-                            ReplaceStr1 = "&";
-                            sellerid = BaseTools.str_FindStr(str1, FromStr1, ReplaceStr1, 1, false, false, false, "", "", "", "")[0];
+                            ToStr1 = "&";
+                            sellerid = BaseTools.str_FindStr(str1, FromStr1, ToStr1, 1, false, false, false, "", "", "", "")[0];
                         }
                         catch (Exception)
                         {
                             FromStr1 = "userId=";
-                            ReplaceStr1 = "\"}";
-                            sellerid = BaseTools.str_FindStr(str1, FromStr1, ReplaceStr1, 1, false, false, false, "", "", "", "")[0];
+                            ToStr1 = "\"}";
+                            sellerid = BaseTools.str_FindStr(str1, FromStr1, ToStr1, 1, false, false, false, "", "", "", "")[0];
                         }
                     }
                     catch (Exception)
@@ -310,9 +305,9 @@ namespace TianMaoTaoBao_WholePage
                 //从参数里获取商品地址进行订单匹配
 
                 string itemUrl = Program.caigouUrl;
-                string change1 = "";
-                string change2 = "";
-                string change3 = "";
+                string yanse = "";
+                string chima = "";
+                string guige = "";
                 //订单的规格
                 string ttguige = lb_spec.Text;
 
@@ -323,16 +318,16 @@ namespace TianMaoTaoBao_WholePage
                 {
                     if (ttguige.Contains(","))
                     {
-                        change1 = ttguige.Split(',')[0];
-                        change2 = ttguige.Split(',')[1];
+                        yanse = ttguige.Split(',')[0];
+                        chima = ttguige.Split(',')[1];
                         //取商品的sku_id
-                        sku_id = GetSkuID(itemUrl, change1, change2, out itemid);
+                        sku_id = GetSkuID(itemUrl, yanse, chima, out itemid);
                     }
                     else
                     {
                         //这是把获取到的规格赋值给字符串
-                        change3 = ttguige;
-                        sku_id = GetSkuID(itemUrl, change3, "", out itemid);
+                        guige = ttguige;
+                        sku_id = GetSkuID(itemUrl, guige, "", out itemid);
                         if (sku_id == "0")
                         {
                             MessageBox.Show("规格未匹配到，请手动选择！");
@@ -343,8 +338,8 @@ namespace TianMaoTaoBao_WholePage
 
                 if (ck_lijigoumai.Checked)
                 {
-                    string name1 = "javascript:document.getElementsByClassName('J_LinkBuy')[0].click()";
-                    webBrowser1.ExecuteScriptAsync(name1);
+                    string script = "javascript:document.getElementsByClassName('J_LinkBuy')[0].click()";
+                    webBrowser1.ExecuteScriptAsync(script);
                 }
 
             }
@@ -366,8 +361,8 @@ namespace TianMaoTaoBao_WholePage
                     Memo = Memo.Replace("id=\"", "").Replace("\"", "");
                 }
                 string cimi = textBox1.Text;
-                string name = "javascript:document.getElementById('" + Memo + "').value='" + JsText(cimi) + "'";
-                webBrowser1.ExecuteScriptAsync(name);
+                string script = "javascript:document.getElementById('" + Memo + "').value='" + JsText(cimi) + "'";
+                webBrowser1.ExecuteScriptAsync(script);
             }
         }
         private void Pay()
@@ -407,18 +402,15 @@ namespace TianMaoTaoBao_WholePage
                 while (zhifuflag)
                 {
 
-                    string contentSource = "";
-                    contentSource = webBrowser1.GetMainFrame().GetSourceAsync().Result;
+                    string contentSource = webBrowser1.GetMainFrame().GetSourceAsync().Result;
                     if (contentSource.Contains("支付宝已收到您的付款"))
                     {
-                        string type = "1";
                         string OrderNo = Program.OrderNo;
                         string ShopName = Program.ShopName;
                         string PurchasingAccount = lb_dltb.Text.Replace("淘宝：", "");
-                        string BuyHtmlsource = contentSource;
                         string strbegin2 = "biz_order_id=";
                         string strend2 = "&";
-                        string BuyOrderNo = Helper.GetZhongjianStr(BuyHtmlsource, strbegin2, strend2, "", "", 1, 0);
+                        string BuyOrderNo = Helper.GetZhongjianStr(contentSource, strbegin2, strend2, "", "", 1, 0);
                         //获取购买成功的订单号写入数据库
                         string sql_update = " update Order_Info set BuyOrderNo='" + SqlText(BuyOrderNo) + "',Price='" + SqlText(price) + "',PurchasingAccount='" + SqlText(PurchasingAccount) + "' where OrderNo='" + SqlText(OrderNo) + "'   ";
                         SQLiteHelper.CUDData(sql_update, Order_Db);
@@ -432,16 +424,16 @@ namespace TianMaoTaoBao_WholePage
                             BaseTools.wait(1);
                         }
                         string remake = "#" + OrderNo + "#" + ShopName + "#";
-                        string name = "javascript:document.getElementById('memo').value='" + JsText(remake) + "'";
-                        webBrowser1.ExecuteScriptAsync(name);
+                        string script = "javascript:document.getElementById('memo').value='" + JsText(remake) + "'";
+                        webBrowser1.ExecuteScriptAsync(script);
                         BaseTools.wait(1);
                         //勾选完成星级
-                        string name1 = "javascript:document.getElementById('flag1').checked=true";
-                        webBrowser1.ExecuteScriptAsync(name1);
+                        string script1 = "javascript:document.getElementById('flag1').checked=true";
+                        webBrowser1.ExecuteScriptAsync(script1);
                         BaseTools.wait(1);
                         //提交
-                        string name2 = "javascript:document.getElementById('form1').submit()";
-                        webBrowser1.ExecuteScriptAsync(name2);
+                        string script2 = "javascript:document.getElementById('form1').submit()";
+                        webBrowser1.ExecuteScriptAsync(script2);
                         while (!remakesub)
                         {
                             BaseTools.wait(1);
@@ -470,14 +462,14 @@ namespace TianMaoTaoBao_WholePage
             string lilength = "";
             li1.Wait();
 
-            string SkuID1 = Helper.GetZhongjianStr(itemUrl+"&", "id=", "&", "", "", 1, 1);
-            if (string.IsNullOrEmpty(SkuID1))
+            string goods_id = Helper.GetZhongjianStr(itemUrl+"&", "id=", "&", "", "", 1, 1);
+            if (string.IsNullOrEmpty(goods_id))
             {
                 itemid = "-1";
             }
             else
             {
-                itemid = SkuID1;
+                itemid = goods_id;
             }
 
             if (li1.Result.Result != null)
