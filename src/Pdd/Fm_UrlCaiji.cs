@@ -138,8 +138,6 @@ namespace Pdd
         }
         private void visitor_SendCookie(CefSharp.Cookie obj)
         {
-            System.Net.Cookie cookie = new System.Net.Cookie(obj.Name, obj.Value);
-            cookie.Domain = obj.Domain;
             cookieStr += obj.Name + "=" + obj.Value + "; ";
         }
         private void AddFullSelect()
@@ -331,7 +329,7 @@ namespace Pdd
                 upBtn ubt = new upBtn(upbtn_state);
                 BingDv ud = new BingDv(Bing_dv);
                 int num = 0;
-                bool state = false; string pang_state = "";
+                string pang_state = "";
                 List<ms_model> ModelList = new List<ms_model>();
 
                 string source = webBrowser1.GetMainFrame().GetSourceAsync().Result;
@@ -476,8 +474,7 @@ namespace Pdd
             string r = "";
             try
             {
-                string start_price = dpName_s1;
-                string end_price = source_s1;
+                string seller = dpName_s1;
                 string token = common.Helper.GetValue("daldatra_token");
                 string cookie_ms = common.Helper.GetValue("cookie_ms");
                 string domin_str_new = domin_str;
@@ -498,15 +495,14 @@ namespace Pdd
                 while (true)
                 {
                     string new_domin_url = "http://plds.szchengji-inc.com/move/batch/search_products";
-                    string new_domin_url_send = "keyword=&onlineTimeLimit=&domain=" + HttpUtility.UrlEncode(domin_str_new) + "&source=" + source_s1 + "&categoryId=" + category_id_str + "&sortValue=&pageSpan=1&seller=" + System.Web.HttpUtility.UrlEncode(start_price) + "&minPrice=&maxPrice=&isFastMode=0&pageNo=" + yema + "&postPrroductTotal=1126&pageSize=30";
+                    string new_domin_url_send = "keyword=&onlineTimeLimit=&domain=" + HttpUtility.UrlEncode(domin_str_new) + "&source=" + source_s1 + "&categoryId=" + category_id_str + "&sortValue=&pageSpan=1&seller=" + System.Web.HttpUtility.UrlEncode(seller) + "&minPrice=&maxPrice=&isFastMode=0&pageNo=" + yema + "&postPrroductTotal=1126&pageSize=30";
 
 
                     Dictionary<string, string> dic = new Dictionary<string, string>();
                     dic.Add("X-CSRF-Token", token);
                     dic.Add("X-Requested-With", "XMLHttpRequest");
                     dic.Add("Origin", "http://plds.szchengji-inc.com");
-                    string cookie = cookie_ms;
-                    r = common.HttpHelper.HttpPost(new_domin_url, new_domin_url_send, "", cookie, "http://plds.szchengji-inc.com/move/batch/target?copyType=shopCopy", "", dic);
+                    r = common.HttpHelper.HttpPost(new_domin_url, new_domin_url_send, "", cookie_ms, "http://plds.szchengji-inc.com/move/batch/target?copyType=shopCopy", "", dic);
                     if (r == "IP受限，请换IP后继续采集")
                     {
                         return "IP受限，请换IP后继续采集";
@@ -520,7 +516,7 @@ namespace Pdd
                     }
                     else
                     {
-                        string url_gate = common.Helper.GetDominStr(dp_name, token, cookie_ms, source_s1, ref start_price);
+                        string url_gate = common.Helper.GetDominStr(dp_name, token, cookie_ms, source_s1, ref seller);
                         if (url_gate == "cookie失效")
                         {
                             string come_str = common.Helper.GetTokenAndCookie();
@@ -532,7 +528,7 @@ namespace Pdd
                                     cookie_ms = common.Helper.splitSpecial(come_str, "----", true)[1];
                                     common.Helper.SaveValue("daldatra_token", token);
                                     common.Helper.SaveValue("cookie_ms", cookie_ms);
-                                    url_gate = common.Helper.GetDominStr(dp_name, token, cookie_ms, source_s1, ref start_price);
+                                    url_gate = common.Helper.GetDominStr(dp_name, token, cookie_ms, source_s1, ref seller);
                                     domin_str_new = url_gate;
                                 }
                             }
