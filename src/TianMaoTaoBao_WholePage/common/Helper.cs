@@ -101,26 +101,26 @@ namespace TianMaoTaoBao_WholePage.common
             string zhongjianStr = "";
             if (DaoChaState == 0)
             {
-                int AAA = str_totalTxt.LastIndexOf(str_leftTxt);
-                if (AAA >= 0)
+                int sPos = str_totalTxt.LastIndexOf(str_leftTxt);
+                if (sPos >= 0)
                 {
-                    int BBB = str_totalTxt.IndexOf(str_rightTxt, AAA + str_leftTxt.Length);
-                    if (BBB >= 0)
+                    int endPos = str_totalTxt.IndexOf(str_rightTxt, sPos + str_leftTxt.Length);
+                    if (endPos >= 0)
                     {
-                        zhongjianStr = str_totalTxt.Substring(AAA + str_leftTxt.Length, BBB - AAA - str_leftTxt.Length);
+                        zhongjianStr = str_totalTxt.Substring(sPos + str_leftTxt.Length, endPos - sPos - str_leftTxt.Length);
                         zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
                     }
                 }
             }
             else
             {
-                int AAA = str_totalTxt.IndexOf(str_leftTxt);
-                if (AAA >= 0)
+                int sPos = str_totalTxt.IndexOf(str_leftTxt);
+                if (sPos >= 0)
                 {
-                    int BBB = str_totalTxt.IndexOf(str_rightTxt, AAA + str_leftTxt.Length);
-                    if (BBB >= 0)
+                    int endPos = str_totalTxt.IndexOf(str_rightTxt, sPos + str_leftTxt.Length);
+                    if (endPos >= 0)
                     {
-                        zhongjianStr = str_totalTxt.Substring(AAA + str_leftTxt.Length, BBB - AAA - str_leftTxt.Length);
+                        zhongjianStr = str_totalTxt.Substring(sPos + str_leftTxt.Length, endPos - sPos - str_leftTxt.Length);
                         zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
                     }
                 }
@@ -242,7 +242,7 @@ namespace TianMaoTaoBao_WholePage.common
             info.Arguments = args;
             try
             {
-                Process result = Process.Start(info);
+                Process.Start(info);
             }
             catch (Win32Exception)
             {
@@ -364,23 +364,21 @@ namespace TianMaoTaoBao_WholePage.common
             string url_post = "http://plds.elvatix-inc.example/move/batch/search_shop_cat_tree";
             string data_post = "shopUrl=" + System.Web.HttpUtility.UrlEncode(dp_id) + "&source="+ source_s + "&isFastMode=1";
             string url_r = "http://plds.elvatix-inc.example/move/batch/target?copyType=shopCopy";
-            string cookie = cookie_ms;
             Dictionary<string, string> Headers = new Dictionary<string, string>();
             Headers.Add("X-CSRF-Token", csfs_token);
             Headers.Add("X-Requested-With", "XMLHttpRequest");
             try
             {
-                string sss = HttpHelper.HttpPost(url_post, data_post, "gbk", cookie, url_r, "plds.elvatix-inc.example", Headers);
-                if (sss.Contains("京东授权服务") || sss.Contains("fail") || sss.Contains("京东安全登录"))
+                string s_post = HttpHelper.HttpPost(url_post, data_post, "gbk", cookie_ms, url_r, "plds.elvatix-inc.example", Headers);
+                if (s_post.Contains("京东授权服务") || s_post.Contains("fail") || s_post.Contains("京东安全登录"))
                 {
                    return_str = "cookie失效";
                 }
                 else {
                     try
                     {
-                        TianMaoTaoBao_WholePage.Model.Model_domin.Rootobject jb = JsonConvert.DeserializeObject<TianMaoTaoBao_WholePage.Model.Model_domin.Rootobject>(sss);
-                        string str_domain = jb.domain;
-                        return_str = str_domain;
+                        TianMaoTaoBao_WholePage.Model.Model_domin.Rootobject jb = JsonConvert.DeserializeObject<TianMaoTaoBao_WholePage.Model.Model_domin.Rootobject>(s_post);
+                        return_str = jb.domain;
                         dpName_s= jb.seller;
                     }
                     catch (Exception)
@@ -406,7 +404,6 @@ namespace TianMaoTaoBao_WholePage.common
         /// <returns></returns>
         public static int Ins_Info(TianMaoTaoBao_WholePage.Model.PurchaseModel dm)
         {
-            string constr = PurDb;
             int return_id = 0;
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert  into Purchase_Info (");
@@ -432,7 +429,7 @@ namespace TianMaoTaoBao_WholePage.common
             sqlPara.Add(new System.Data.SQLite.SQLiteParameter("@PurchaseLoginCodeNickname", dm.PurchaseLoginCodeNickname ?? ""));
             sqlPara.Add(new System.Data.SQLite.SQLiteParameter("@IsDefault", dm.IsDefault ?? ""));
 
-            return_id = SQLiteHelper.ExecuteSql(strSql.ToString(), sqlPara, constr);
+            return_id = SQLiteHelper.ExecuteSql(strSql.ToString(), sqlPara, PurDb);
 
             return return_id;
         }
