@@ -99,30 +99,15 @@ namespace TianMaoTaoBao_WholePage.common
         public static string GetZhongjianStr(string str_totalTxt,string str_leftTxt,string str_rightTxt,  string str_frontTxt,string str_afterTxt,int DaoChaState,int DelState)
         {
             string zhongjianStr = "";
-            if (DaoChaState == 0)
+            //倒查时取最后一个左边字符串，否则取第一个
+            int sPos = DaoChaState == 0 ? str_totalTxt.LastIndexOf(str_leftTxt) : str_totalTxt.IndexOf(str_leftTxt);
+            if (sPos >= 0)
             {
-                int sPos = str_totalTxt.LastIndexOf(str_leftTxt);
-                if (sPos >= 0)
+                int endPos = str_totalTxt.IndexOf(str_rightTxt, sPos + str_leftTxt.Length);
+                if (endPos >= 0)
                 {
-                    int endPos = str_totalTxt.IndexOf(str_rightTxt, sPos + str_leftTxt.Length);
-                    if (endPos >= 0)
-                    {
-                        zhongjianStr = str_totalTxt.Substring(sPos + str_leftTxt.Length, endPos - sPos - str_leftTxt.Length);
-                        zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
-                    }
-                }
-            }
-            else
-            {
-                int sPos = str_totalTxt.IndexOf(str_leftTxt);
-                if (sPos >= 0)
-                {
-                    int endPos = str_totalTxt.IndexOf(str_rightTxt, sPos + str_leftTxt.Length);
-                    if (endPos >= 0)
-                    {
-                        zhongjianStr = str_totalTxt.Substring(sPos + str_leftTxt.Length, endPos - sPos - str_leftTxt.Length);
-                        zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
-                    }
+                    zhongjianStr = str_totalTxt.Substring(sPos + str_leftTxt.Length, endPos - sPos - str_leftTxt.Length);
+                    zhongjianStr = str_frontTxt + zhongjianStr + str_afterTxt;
                 }
             }
 
